@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 using Android.Runtime;
 
@@ -77,5 +79,48 @@ namespace Android.Gms.Location.Places {
 			[Register ("getWebsiteUri", "()Landroid/net/Uri;", "GetGetWebsiteUriHandler:Android.Gms.Location.Places.IPlaceInvoker, Xamarin.GooglePlayServices.Location")] get;
 		}
 
+	}
+
+	internal class IPlaceInvoker : global::Java.Lang.Object, IPlace {
+
+		public IPlaceInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		// Calls the Java method that the getter's [Register] names, with exactly that JNI signature.
+		internal static T Call<T> (IJavaObject self, Func<IntPtr, IntPtr, T> call, [CallerMemberName] string getter = null)
+		{
+			var java = self.GetType ().GetInterfaces ().Select (i => i.GetProperty (getter)?.GetMethod.GetCustomAttribute<RegisterAttribute> ()).First (r => r != null);
+			return call (self.Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (self.Handle), java.Name, java.Signature));
+		}
+
+		internal static T Get<T> (IJavaObject self, [CallerMemberName] string getter = null) where T : class, IJavaObject =>
+			GetObject<T> (Call (self, JNIEnv.CallObjectMethod, getter), JniHandleOwnership.TransferLocalRef);
+
+		// A Java method's native body on a C# object: the getter's value, as Java sees it.
+		internal static Delegate Handler<TThis, T> (Func<TThis, T> get) where TThis : class, IJavaObject =>
+			new Func<IntPtr, IntPtr, T> ((jnienv, native__this) => get (GetObject<TThis> (native__this, JniHandleOwnership.DoNotTransfer)));
+
+		public global::Java.Lang.ICharSequence AddressFormatted => Get<global::Java.Lang.ICharSequence> (this);
+		public string Id => JNIEnv.GetString (Call (this, JNIEnv.CallObjectMethod), JniHandleOwnership.TransferLocalRef);
+		public global::Android.Gms.Maps.Model.LatLng LatLng => Get<global::Android.Gms.Maps.Model.LatLng> (this);
+		public global::Java.Util.Locale Locale => Get<global::Java.Util.Locale> (this);
+		public global::Java.Lang.ICharSequence NameFormatted => Get<global::Java.Lang.ICharSequence> (this);
+		public global::Java.Lang.ICharSequence PhoneNumberFormatted => Get<global::Java.Lang.ICharSequence> (this);
+		public IList<global::Java.Lang.Integer> PlaceTypes => JavaList<global::Java.Lang.Integer>.FromJniHandle (Call (this, JNIEnv.CallObjectMethod), JniHandleOwnership.TransferLocalRef);
+		public int PriceLevel => Call (this, JNIEnv.CallIntMethod);
+		public float Rating => Call (this, JNIEnv.CallFloatMethod);
+		public global::Android.Gms.Maps.Model.LatLngBounds Viewport => Get<global::Android.Gms.Maps.Model.LatLngBounds> (this);
+		public global::Android.Net.Uri WebsiteUri => Get<global::Android.Net.Uri> (this);
+
+		static Delegate GetGetAddressHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.AddressFormatted));
+		static Delegate GetGetIdHandler () => Handler ((IPlace p) => JNIEnv.NewString (p.Id));
+		static Delegate GetGetLatLngHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.LatLng));
+		static Delegate GetGetLocaleHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.Locale));
+		static Delegate GetGetNameHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.NameFormatted));
+		static Delegate GetGetPhoneNumberHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.PhoneNumberFormatted));
+		static Delegate GetGetPlaceTypesHandler () => Handler ((IPlace p) => JavaList<global::Java.Lang.Integer>.ToLocalJniHandle (p.PlaceTypes));
+		static Delegate GetGetPriceLevelHandler () => Handler ((IPlace p) => p.PriceLevel);
+		static Delegate GetGetRatingHandler () => Handler ((IPlace p) => p.Rating);
+		static Delegate GetGetViewportHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.Viewport));
+		static Delegate GetGetWebsiteUriHandler () => Handler ((IPlace p) => JNIEnv.ToLocalJniHandle (p.WebsiteUri));
 	}
 }

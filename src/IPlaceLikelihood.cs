@@ -20,4 +20,15 @@ namespace Android.Gms.Location.Places {
 		}
 
 	}
+
+	internal class IPlaceLikelihoodInvoker : global::Java.Lang.Object, IPlaceLikelihood {
+
+		public IPlaceLikelihoodInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public float Likelihood => IPlaceInvoker.Call (this, JNIEnv.CallFloatMethod);
+		public IPlace Place => IPlaceInvoker.Get<IPlace> (this);
+
+		static Delegate GetGetLikelihoodHandler () => IPlaceInvoker.Handler ((IPlaceLikelihood l) => l.Likelihood);
+		static Delegate GetGetPlaceHandler () => IPlaceInvoker.Handler ((IPlaceLikelihood l) => JNIEnv.ToLocalJniHandle (l.Place));
+	}
 }
